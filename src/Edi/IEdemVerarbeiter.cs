@@ -1,0 +1,11 @@
+using System.ServiceModel;
+
+namespace GlobaleDefinitionen.Edi
+{
+    [ServiceContract]
+    public interface IEdemVerarbeiter
+    {
+        [OperationContract]
+        FehlerObjekt RufeDateienVonFtpServerAb(ServerParameter serverParameter, Implementationen.Tasks ordRsp);
+    }
+}
