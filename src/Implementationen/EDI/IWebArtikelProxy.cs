@@ -5,6 +5,7 @@ using GlobaleDefinitionen;
 using ArtikelSucheErgebnis = GlobaleDefinitionen.WebService.ArtikelSucheErgebnis;
 using KatalogArtikel = GlobaleDefinitionen.WebService.KatalogArtikel;
 using KatalogArtikelSchluessel = GlobaleDefinitionen.WebService.KatalogArtikelSchluessel;
+using WsArtikelListenSuchParameter = GlobaleDefinitionen.ArtikelListenSuchParameter;
 #endregion
 
 namespace Implementationen.EDI

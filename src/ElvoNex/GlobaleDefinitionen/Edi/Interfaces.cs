@@ -3,6 +3,7 @@ using GlobaleDefinitionen.WebService;
 using Implementationen.WebService;
 using System.Collections.Generic;
 using System.ServiceModel;
+using WsArtikelListenSuchParameter = GlobaleDefinitionen.ArtikelListenSuchParameter;
 
 namespace ElvoNex.GlobaleDefinitionen.Edi
 {

@@ -1,0 +1,8 @@
+using GlobaleDefinitionen.Interfaces;
+
+namespace GlobaleDefinitionen
+{
+    public interface IAbbildung : IAbbildungBasis
+    {
+    }
+}
