@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Runtime.Serialization;
 
 using GlobaleDefinitionen.Extensions;
@@ -108,7 +109,7 @@ namespace GlobaleDefinitionen
     public string Modell { get; set; }
 
     /// <summary>
-    /// Compared element by element in Equals, but hashed by array reference.
+    /// Compared and hashed element by element.
     /// </summary>
     [DataMember]
     public string[] Eanliste { get; set; }
@@ -304,8 +305,7 @@ namespace GlobaleDefinitionen
         result = (result * 397) ^ Liefertermin.GetHashCode();
         result = (result * 397) ^ NosFaehig.GetHashCode();
         result = (result * 397) ^ (Modell != null ? Modell.GetHashCode() : 0);
-        // Arrays hash by reference, so two equal Eanliste contents usually give different hashes.
-        result = (result * 397) ^ (Eanliste != null ? Eanliste.GetHashCode() : 0);
+        result = (result * 397) ^ (Eanliste != null ? Eanliste.Aggregate(0, (hash, ean) => (hash * 397) ^ (ean != null ? ean.GetHashCode() : 0)) : 0);
         result = (result * 397) ^ (HandelsmarkenBez != null ? HandelsmarkenBez.GetHashCode() : 0);
         result = (result * 397) ^ (Saisonbezeichnung != null ? Saisonbezeichnung.GetHashCode() : 0);
         result = (result * 397) ^ LetzteArtikelaenderung.GetHashCode();

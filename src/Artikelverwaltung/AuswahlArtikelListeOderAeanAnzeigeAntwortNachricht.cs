@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using System.Runtime.Serialization;
 
 using GlobaleDefinitionen.Extensions;
@@ -26,9 +27,7 @@ namespace GlobaleDefinitionen.Artikelverwaltung
         return false;
       if (ReferenceEquals(this, other))
         return true;
-      // base.Equals is the inherited reference comparison, so two distinct instances are never
-      // equal here.
-      return base.Equals(other) && AeanAnzeigeListe.IstGleich(other.AeanAnzeigeListe) && Equals(Fehler, other.Fehler);
+      return AeanAnzeigeListe.IstGleich(other.AeanAnzeigeListe) && Equals(Fehler, other.Fehler);
     }
 
     public override bool Equals(object obj)
@@ -46,9 +45,7 @@ namespace GlobaleDefinitionen.Artikelverwaltung
     {
       unchecked
       {
-        int result = base.GetHashCode();
-        // Hashes the list by reference, while Equals compares it through IstGleich.
-        result = (result * 397) ^ (AeanAnzeigeListe != null ? AeanAnzeigeListe.GetHashCode() : 0);
+        int result = AeanAnzeigeListe != null ? AeanAnzeigeListe.Aggregate(0, (hash, anzeige) => (hash * 397) ^ (anzeige != null ? anzeige.GetHashCode() : 0)) : 0;
         result = (result * 397) ^ (Fehler != null ? Fehler.GetHashCode() : 0);
         return result;
       }

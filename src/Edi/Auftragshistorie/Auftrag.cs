@@ -359,7 +359,7 @@ namespace GlobaleDefinitionen.Edi.Auftragshistorie
                 && _EkBruttoDifferenz == other._EkBruttoDifferenz && _Rabatt == other._Rabatt && _RabattDifferenz == other._RabattDifferenz 
                 && _EkNetto == other._EkNetto && _EkNettoDifferenz == other._EkNettoDifferenz && _VkWert == other._VkWert 
                 && _VkWertDifferenz == other._VkWertDifferenz && _Liefertermin.Equals(other._Liefertermin) && _LieferterminDifferenz == other._LieferterminDifferenz 
-                && _Offen == other._Offen && Mandant == other.Mandant && Equals(Auftragspositionen, other.Auftragspositionen);
+                && _Offen == other._Offen && Mandant == other.Mandant;
         }
 
         /// <summary>
@@ -411,7 +411,8 @@ namespace GlobaleDefinitionen.Edi.Auftragshistorie
 
         /// <summary>
         /// Fields that are equal by Equals must hash the same. Adding a field here without adding
-        /// it to Equals, or the other way round, breaks dictionary and set lookups.
+        /// it to Equals, or the other way round, breaks dictionary and set lookups. The positions
+        /// are left out, since equal orders may hold them in other lists and orders.
         /// </summary>
         public override int GetHashCode()
         {
@@ -449,9 +450,6 @@ namespace GlobaleDefinitionen.Edi.Auftragshistorie
                 hashCode = (hashCode * 397) ^ _LieferterminDifferenz;
                 hashCode = (hashCode * 397) ^ _Offen.GetHashCode();
                 hashCode = (hashCode * 397) ^ Mandant.GetHashCode();
-                // The list is hashed by its reference, not its contents, so two separate list
-                // instances usually give different hashes.
-                hashCode = (hashCode * 397) ^ (Auftragspositionen != null ? Auftragspositionen.GetHashCode() : 0);
                 return hashCode;
             }
         }      
