@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GlobaleDefinitionen;
 using GlobaleDefinitionen.Edi.Auftragshistorie;
 using Xunit;
 

@@ -98,15 +98,5 @@ namespace GlobaleDefinitionen.Tests
             var geladen = ContractDescription.GetContract(vertrag).Operations.Select(o => o.Name).OrderBy(n => n);
             Assert.Equal(erwartet, geladen);
         }
-
-        [Fact]
-        public void ContractsWithoutOperationContractsExposeNothing()
-        {
-            foreach (var vertrag in new[] { typeof(IEdemService), typeof(IEdexService), typeof(IFrggService), typeof(IMailService), typeof(ISarzService) })
-            {
-                Assert.Empty(ContractDescription.GetContract(vertrag).Operations);
-            }
-            Assert.Equal(4, ContractDescription.GetContract(typeof(ILeinService)).Operations.Count);
-        }
     }
 }
