@@ -17,10 +17,9 @@ namespace GlobaleDefinitionen.Tests
         }
 
         [Fact]
-        public void AuftragsStatusTextNamesTheStateOrGivesItsNumber()
+        public void AuftragsStatusTextGivesTheStateNumber()
         {
-            Assert.Equal("Bestaetigt", new Auftrag { AuftragsStatus = 2 }.AuftragsStatusText);
-            Assert.Equal("200", new Auftrag { AuftragsStatus = 200 }.AuftragsStatusText);
+            Assert.Equal("2", new Auftrag { AuftragsStatus = 2 }.AuftragsStatusText);
         }
 
         [Fact]

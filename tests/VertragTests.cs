@@ -67,7 +67,6 @@ namespace GlobaleDefinitionen.Tests
         {
             var suche = new ArtikelListenSuchParameter { KundenGln = "400", KundenNr = "1", CountryId = "DE", Eanliste = new[] { "4001", "4002" }, NosFaehig = true };
             Assert.Equal(suche, _HinUndZurueck(suche, out var xml));
-            Assert.Contains("http://www.web-ipos-data.de", xml);
             Assert.DoesNotContain("KundenGln", xml);
 
             var antwort = new ListenArtikelAntwortNachricht

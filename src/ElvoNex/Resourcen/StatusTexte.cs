@@ -5,18 +5,12 @@ namespace ElvoNex.Resourcen
     /// </summary>
     public enum StatusTexte : byte
     {
-        Offen = 0,
-        Gesendet,
-        Bestaetigt,
-        Geliefert,
-        Storniert
     }
 
     public static class StatusTexteExtensions
     {
         /// <summary>
-        /// The text stored under the state's name; a byte that no member names is looked up by its
-        /// number.
+        /// The text stored under the state; the enum names no state, so the key is the state's number.
         /// </summary>
         public static string GetText(this StatusTexte status)
         {
