@@ -75,9 +75,8 @@ namespace GlobaleDefinitionen
         }
 
         /// <summary>
-        /// Field-by-field value equality. It covers every field except impa_warengrp_bez and
-        /// impa_trademark_bez, so two records that differ only there count as equal. Any field
-        /// added here must also be added to GetHashCode.
+        /// Field-by-field value equality over every field. Any field added here must also be added
+        /// to GetHashCode.
         /// </summary>
         public bool Equals(Impa other)
         {
@@ -85,7 +84,7 @@ namespace GlobaleDefinitionen
             if (ReferenceEquals(this, other)) return true;
             // string.Equals is ordinal and null-safe: two nulls are equal, but null and "" are
             // not.
-            return _impa_jzkz == other._impa_jzkz && _impa_mandant == other._impa_mandant && _impa_key_impk == other._impa_key_impk && _impa_key_impa == other._impa_key_impa && string.Equals(_impa_aktion, other._impa_aktion) && string.Equals(_impa_gln_hersteller, other._impa_gln_hersteller) && string.Equals(_impa_warengrp, other._impa_warengrp) && string.Equals(_impa_lianr, other._impa_lianr) && string.Equals(_impa_libez, other._impa_libez) && string.Equals(_impa_farbe, other._impa_farbe) && string.Equals(_impa_farbe_bez, other._impa_farbe_bez) && _impa_key_saison == other._impa_key_saison && string.Equals(_impa_sais_bez, other._impa_sais_bez) && string.Equals(_impa_trademark, other._impa_trademark) && _impa_mwst_typ == other._impa_mwst_typ && _impa_mwst_satz == other._impa_mwst_satz && _impa_key_mwkz == other._impa_key_mwkz && string.Equals(_impa_beschreibung, other._impa_beschreibung) && string.Equals(_impa_onlineshop_beschreibung, other._impa_onlineshop_beschreibung) && _impa_status == other._impa_status && _impa_editor == other._impa_editor && _impa_editdat.Equals(other._impa_editdat);
+            return _impa_jzkz == other._impa_jzkz && _impa_mandant == other._impa_mandant && _impa_key_impk == other._impa_key_impk && _impa_key_impa == other._impa_key_impa && string.Equals(_impa_aktion, other._impa_aktion) && string.Equals(_impa_gln_hersteller, other._impa_gln_hersteller) && string.Equals(_impa_warengrp, other._impa_warengrp) && string.Equals(_impa_warengrp_bez, other._impa_warengrp_bez) && string.Equals(_impa_lianr, other._impa_lianr) && string.Equals(_impa_libez, other._impa_libez) && string.Equals(_impa_farbe, other._impa_farbe) && string.Equals(_impa_farbe_bez, other._impa_farbe_bez) && _impa_key_saison == other._impa_key_saison && string.Equals(_impa_sais_bez, other._impa_sais_bez) && string.Equals(_impa_trademark, other._impa_trademark) && string.Equals(_impa_trademark_bez, other._impa_trademark_bez) && _impa_mwst_typ == other._impa_mwst_typ && _impa_mwst_satz == other._impa_mwst_satz && _impa_key_mwkz == other._impa_key_mwkz && string.Equals(_impa_beschreibung, other._impa_beschreibung) && string.Equals(_impa_onlineshop_beschreibung, other._impa_onlineshop_beschreibung) && _impa_status == other._impa_status && _impa_editor == other._impa_editor && _impa_editdat.Equals(other._impa_editdat);
         }
 
         /// <summary>
@@ -119,6 +118,7 @@ namespace GlobaleDefinitionen
                 hashCode = (hashCode * 397) ^ (_impa_aktion != null ? _impa_aktion.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (_impa_gln_hersteller != null ? _impa_gln_hersteller.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (_impa_warengrp != null ? _impa_warengrp.GetHashCode() : 0);
+                hashCode = (hashCode * 397) ^ (_impa_warengrp_bez != null ? _impa_warengrp_bez.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (_impa_lianr != null ? _impa_lianr.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (_impa_libez != null ? _impa_libez.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (_impa_farbe != null ? _impa_farbe.GetHashCode() : 0);
@@ -128,6 +128,7 @@ namespace GlobaleDefinitionen
                 hashCode = (hashCode * 397) ^ _impa_key_saison.GetHashCode();
                 hashCode = (hashCode * 397) ^ (_impa_sais_bez != null ? _impa_sais_bez.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (_impa_trademark != null ? _impa_trademark.GetHashCode() : 0);
+                hashCode = (hashCode * 397) ^ (_impa_trademark_bez != null ? _impa_trademark_bez.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ _impa_mwst_typ.GetHashCode();
                 hashCode = (hashCode * 397) ^ _impa_mwst_satz.GetHashCode();
                 hashCode = (hashCode * 397) ^ _impa_key_mwkz.GetHashCode();

@@ -59,15 +59,13 @@ namespace GlobaleDefinitionen
         }
 
         /// <summary>
-        /// Value equality over keys, barcode, size, currencies, prices and edit data. The rates
-        /// impg_ek_kurs and impg_vk_kurs and impg_mwst_satz are not compared, so rows that differ
-        /// only there count as equal.
+        /// Value equality over keys, barcode, size, currencies, rates, prices and edit data.
         /// </summary>
         public bool Equals(Impg other)
         {
             if (ReferenceEquals(null, other)) return false;
             if (ReferenceEquals(this, other)) return true;
-            return _impg_mandant == other._impg_mandant && _impg_key_impk == other._impg_key_impk && _impg_key_impa == other._impg_key_impa && _impg_key_impg == other._impg_key_impg && string.Equals(_impg_ean, other._impg_ean) && string.Equals(_impg_groesse, other._impg_groesse) && string.Equals(_impg_ek_waehrung, other._impg_ek_waehrung) && string.Equals(_impg_vk_waehrung, other._impg_vk_waehrung) && _impg_ek_netto == other._impg_ek_netto && _impg_vk_soll == other._impg_vk_soll && _impg_vk_mond == other._impg_vk_mond && _impg_status == other._impg_status && _impg_editor == other._impg_editor && _impg_editdat.Equals(other._impg_editdat);
+            return _impg_mandant == other._impg_mandant && _impg_key_impk == other._impg_key_impk && _impg_key_impa == other._impg_key_impa && _impg_key_impg == other._impg_key_impg && string.Equals(_impg_ean, other._impg_ean) && string.Equals(_impg_groesse, other._impg_groesse) && string.Equals(_impg_ek_waehrung, other._impg_ek_waehrung) && string.Equals(_impg_vk_waehrung, other._impg_vk_waehrung) && _impg_ek_kurs == other._impg_ek_kurs && _impg_vk_kurs == other._impg_vk_kurs && _impg_mwst_satz == other._impg_mwst_satz && _impg_ek_netto == other._impg_ek_netto && _impg_vk_soll == other._impg_vk_soll && _impg_vk_mond == other._impg_vk_mond && _impg_status == other._impg_status && _impg_editor == other._impg_editor && _impg_editdat.Equals(other._impg_editdat);
         }
 
         /// <summary>
@@ -100,6 +98,9 @@ namespace GlobaleDefinitionen
                 hashCode = (hashCode * 397) ^ (_impg_groesse != null ? _impg_groesse.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (_impg_ek_waehrung != null ? _impg_ek_waehrung.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (_impg_vk_waehrung != null ? _impg_vk_waehrung.GetHashCode() : 0);
+                hashCode = (hashCode * 397) ^ _impg_ek_kurs.GetHashCode();
+                hashCode = (hashCode * 397) ^ _impg_vk_kurs.GetHashCode();
+                hashCode = (hashCode * 397) ^ _impg_mwst_satz.GetHashCode();
                 hashCode = (hashCode * 397) ^ _impg_ek_netto.GetHashCode();
                 hashCode = (hashCode * 397) ^ _impg_vk_soll.GetHashCode();
                 hashCode = (hashCode * 397) ^ _impg_vk_mond.GetHashCode();

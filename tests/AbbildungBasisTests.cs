@@ -43,6 +43,26 @@ namespace GlobaleDefinitionen.Tests
             }
         }
 
+        [Theory]
+        [MemberData(nameof(Records))]
+        public void EachColumnTakesPartInEqualityAndHash(Type typ)
+        {
+            if (typ.GetMethod("Equals", new[] { typeof(object) }).DeclaringType != typ)
+            {
+                return;
+            }
+            foreach (var spalte in typ.GetProperties().Where(p => p.DeclaringType == typ && p.CanWrite
+                && p.Name != "Mandant" && p.Name != "Auftragspositionen"))
+            {
+                var a = (AbbildungBasis)Activator.CreateInstance(typ);
+                var b = (AbbildungBasis)Activator.CreateInstance(typ);
+                spalte.SetValue(b, _AndererWert(spalte.PropertyType));
+                b.Status = a.Status;
+                Assert.False(a.Equals(b), spalte.Name);
+                Assert.NotEqual(a.GetHashCode(), b.GetHashCode());
+            }
+        }
+
         private static object _AndererWert(Type typ)
         {
             var t = Nullable.GetUnderlyingType(typ) ?? typ;
