@@ -27,10 +27,9 @@ namespace GlobaleDefinitionen
         /// <returns>Das erste Element das diese Größe hat</returns>
         public static Frgg ErmittleGroesse(this IList<Frgg> liste, string groesse)
         {
-            var frgg =
+            return
                 liste.FirstOrDefault(f => String.Equals(groesse, f.frgg_druckgroesse, StringComparison.CurrentCultureIgnoreCase))
                     ?? liste.FirstOrDefault(f => String.Equals(groesse, f.frgg_eingabegroesse, StringComparison.CurrentCultureIgnoreCase));
-            return frgg;
         }
     }
 
@@ -164,7 +163,7 @@ namespace GlobaleDefinitionen
 
         #endregion
 
-        #region Overrides of AbbildungsBasis
+        #region Overrides of Object
 
         /// <summary>
         /// Gibt die Felder als Text zurück

@@ -174,7 +174,7 @@ namespace GlobaleDefinitionen
 
         #endregion
 
-        #region Overrides of AbbildungsBasis
+        #region Implementation of IDataErrorInfo
 
         /// <summary>
         /// Überprüft die Werte auf Gültigkeit. Wenn mindestens ein Wert nicht gültig ist muss eine Fehlermeldung zurück gegeben werden

@@ -7,7 +7,7 @@ namespace GlobaleDefinitionen
     /// </summary>
     public interface IEdiNachrichtenErsteller<T> : IEdiNachrichtenErsteller where T : IAbbildung
     {
-        #region Proeprties
+        #region Properties
 
         IEnumerable<T> Abbildungen { get; set; }
         /// <summary>

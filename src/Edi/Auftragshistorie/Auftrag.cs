@@ -132,8 +132,7 @@ namespace GlobaleDefinitionen.Edi.Auftragshistorie
         {
             // The byte is cast straight to StatusTexte without checking the range. A byte with no
             // matching enum member still reaches GetText.
-            var status = (StatusTexte) AuftragsStatus;
-            return StatusTexteExtensions.GetText(status);
+            return ((StatusTexte) AuftragsStatus).GetText();
         }
 
         [DataMember]
